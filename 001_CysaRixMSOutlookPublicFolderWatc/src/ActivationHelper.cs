@@ -51,7 +51,16 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
         static string GetUserDataHash()
         {
             WindowsIdentity winId = WindowsIdentity.GetCurrent();
-            string WinID = winId.User.Value;
+            string WinID;
+            try
+            {
+                WinID = winId.User.Value;
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no SIDs; the account name identifies the user there.
+                WinID = winId.Name;
+            }
 
             byte[] winID_bytes = System.Text.Encoding.UTF8.GetBytes(WinID);
             MD5 md5 = MD5.Create();

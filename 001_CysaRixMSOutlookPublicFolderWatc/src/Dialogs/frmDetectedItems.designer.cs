@@ -47,12 +47,13 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
     {
       InitializeComponent();
       this.TopMost = true;
+      // The culture file is applied first, so the counts below are not replaced by captions.
+      this.Localization.IniFile = Connect.Config.UICultureName;
       lblFolders.Text = folders.ToString();
       lblInNonVisible.Text = itemsOutside.ToString();
       lblItemsCount.Text = items.ToString();
       lblRate.Text = rate.ToString("0.0");
 
-      this.Localization.IniFile = Connect.Config.UICultureName;
       LocalizationComponent loc = this.Localization;
 
       toolTipProvider.SetToolTip(lblOutsideVisible, loc.GetValue(S_SECTION, "tooltip1", Properties.Resources.ReadDbOutsideVisible));

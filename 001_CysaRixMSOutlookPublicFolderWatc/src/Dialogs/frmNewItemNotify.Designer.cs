@@ -1,4 +1,5 @@
 #pragma warning disable 1591, 0108
+using CysaRix.MSOutlook.PublicFolderWatcher.Utils;
 
 namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 {

@@ -1,0 +1,4 @@
+namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
+{
+    public delegate void LocalizationEventHandler(object sender, LocalizationEventArgs e);
+}
