@@ -76,7 +76,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
                 INotification notification = m_notifications.Peek();
                 if (notification.IsValid &&
                     m_parent.IsOutlookVisible &&
-                    SystemInformation.UserInteractive &&
+                    (SystemInformation.UserInteractive || s_bMono) &&
                     (!SystemInformation.TerminalServerSession || !CysaRix.MSOutlook.PublicFolderWatcher.Connect.Config.IsDisabledInTerminal))
                 {
                     // Subscribed before showing so that a close raised during Execute still
@@ -107,6 +107,12 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
         #endregion
 
         #region private members
+
+        /// <summary>
+        /// Mono reports every session as not interactive, so there the visible Outlook window
+        /// (checked with it) is what tells that a user sees the notices.
+        /// </summary>
+        static readonly bool s_bMono = Type.GetType("Mono.Runtime") != null;
 
         Connect m_parent = null;
         Queue<INotification> m_notifications = new Queue<INotification>();

@@ -279,8 +279,9 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			{
 				Outlook.MAPIFolder junk = (Outlook.MAPIFolder)m_connect.Namespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderJunk);
 				m_item.MoveTo(junk);
-				// Releases the junk folder reference right after the move.
-				System.Runtime.InteropServices.Marshal.FinalReleaseComObject(junk);
+				// Releases the junk folder reference right after the move (a COM object in Outlook).
+				if (System.Runtime.InteropServices.Marshal.IsComObject(junk))
+					System.Runtime.InteropServices.Marshal.FinalReleaseComObject(junk);
 			}
 			finally
 			{
