@@ -23,6 +23,25 @@ namespace PublicFolderWatcher.Tests
             Outlook.Explorers.Add(ns.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderInbox), 0);
             Array custom = new object[0];
             Connect.OnConnection(Outlook, ext_ConnectMode.ext_cm_Startup, Connect, ref custom);
+
+            // Settings that earlier runs may have saved go back to their defaults.
+            Config config = Connect.Config;
+            config.IsWatcherEnabled = config.ReadOwnMessages = config.DetectReadDB = true;
+            config.DisableAnimation = true;
+            config.IsReadDBEnabled = config.SkipSlowFolders = config.AutoClosing = config.OpenFoldersInNewExplorer = config.IgnoreNewFolders = false;
+            config.AskSlowFolders = false;
+            config.SlowFolderTimeout = 250;
+            config.ItemsChanged = config.ItemsChangedFolders = config.ItemsChangedFoldersInvisible = 0;
+            config.UICultureName = "en-US.ini";
+        }
+
+        /// <summary>
+        /// Starts watching, as the add-in does behind the licence check.
+        /// </summary>
+        public PostsWatcher Start()
+        {
+            Connect.StartWatching();
+            return Connect.Watcher;
         }
 
         public Config Config { get { return Connect.Config; } }
@@ -55,23 +74,38 @@ namespace PublicFolderWatcher.Tests
         }
 
         /// <summary>
-        /// Closes every modal dialog that opens on this thread while the returned timer runs.
+        /// Answers every modal dialog that opens on this thread while the returned timer runs,
+        /// and lists the dialogs answered.
         /// </summary>
-        public static Timer AnswerDialogs(DialogResult answer)
+        public static Timer AnswerDialogs(DialogResult answer, System.Collections.Generic.List<Form> answered)
         {
             Timer timer = new Timer();
-            timer.Interval = 300;
+            timer.Interval = 200;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                     if (form.Modal)
                     {
+                        answered.Add(form);
                         form.DialogResult = answer;
                         break;
                     }
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Raises Click on a control as the user's click does.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
         public void Dispose()
