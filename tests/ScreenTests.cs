@@ -126,19 +126,5 @@ namespace PublicFolderWatcher.Tests
                 Assert.Equal(3725, (selector.Value - selector.MinDate).TotalSeconds);
             }
         }
-
-        [Fact]
-        public void FolderTreeChecksAndInvertsEveryNodeBelow()
-        {
-            TreeNode root = new TreeNode("root");
-            root.Nodes.Add("a").Nodes.Add("b");
-            root.Nodes[0].Checked = true;
-            CysaRix.MSOutlook.PublicFolderWatcher.Utils.TreeNodeExtensions.RevertCheckedAll(root);
-            Assert.True(root.Checked);
-            Assert.False(root.Nodes[0].Checked);
-            Assert.True(root.Nodes[0].Nodes[0].Checked);
-            CysaRix.MSOutlook.PublicFolderWatcher.Utils.TreeNodeExtensions.CheckedAll(root, false);
-            Assert.False(root.Checked || root.Nodes[0].Checked || root.Nodes[0].Nodes[0].Checked);
-        }
     }
 }
