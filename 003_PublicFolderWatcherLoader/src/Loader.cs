@@ -38,6 +38,7 @@ namespace PublicFolderWatcher.Loader
 
             Application.EnableVisualStyles();
             Application.DoEvents();
+            frmDownloadNewVersion.UIContext = SynchronizationContext.Current;
 
             m_strDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using PublicFolderWatcher.Loader.Properties;
 using PublicFolderWatcher.Loader.Serialization;
@@ -17,6 +18,13 @@ namespace PublicFolderWatcher.Loader
     [ComVisible(false)]
     internal partial class frmDownloadNewVersion : Form
     {
+        /// <summary>
+        /// The context of the thread that created the loader, where the program's windows live;
+        /// null when it has none. The check for updates runs on another thread, and its windows go
+        /// to this one (Mono's Windows Forms can't draw from two threads at once).
+        /// </summary>
+        internal static SynchronizationContext UIContext;
+
         public frmDownloadNewVersion()
         {
             InitializeComponent();
@@ -31,20 +39,43 @@ namespace PublicFolderWatcher.Loader
             if( !release.Downloadable )
                 return false;
 
+            DialogResult answer = DialogResult.OK;
             if( ask )
             {
-                using( frmDownloadNewVersion dlg = new frmDownloadNewVersion() )
+                OnUIThread( true, delegate
                 {
-                    dlg.lblCurrent.Text = string.Format( dlg.lblCurrent.Text, currentVersion );
-                    dlg.lblNew.Text = string.Format( dlg.lblNew.Text, release.Version );
-                    dlg.txtNotes.Text = GetNotes( info, currentVersion );
-                    if( dlg.ShowDialog() != DialogResult.OK )
-                        return false;
-                } // using
+                    using( frmDownloadNewVersion dlg = new frmDownloadNewVersion() )
+                    {
+                        dlg.lblCurrent.Text = string.Format( dlg.lblCurrent.Text, currentVersion );
+                        dlg.lblNew.Text = string.Format( dlg.lblNew.Text, release.Version );
+                        dlg.txtNotes.Text = GetNotes( info, currentVersion );
+                        answer = dlg.ShowDialog();
+                    } // using
+                } );
             } // if
 
-            return Download( release, directory );
+            return answer == DialogResult.OK && Download( release, directory );
         } // TryDownload - END
+
+        /// <summary>
+        /// Runs the call on the UI thread: waiting for it, or, for a message, without waiting
+        /// (the UI thread may itself be waiting for the download).
+        /// </summary>
+        static void OnUIThread( bool wait, SendOrPostCallback call )
+        {
+            SynchronizationContext context = UIContext;
+            if( context == null || context == SynchronizationContext.Current )
+                call( null );
+            else if( wait )
+                context.Send( call, null );
+            else
+                context.Post( call, null );
+        } // OnUIThread - END
+
+        static void ShowMessage( string text, MessageBoxIcon icon )
+        {
+            OnUIThread( false, delegate { MessageBox.Show( text, Resources.AppName, MessageBoxButtons.OK, icon ); } );
+        } // ShowMessage - END
 
         /// <summary>
         /// The notes of every release newer than the current version, newest first.
@@ -98,11 +129,11 @@ namespace PublicFolderWatcher.Loader
                         File.Delete( directory + target.TempName );
                 } // foreach
 
-                MessageBox.Show( Resources.DownloadError, Resources.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error );
+                ShowMessage( Resources.DownloadError, MessageBoxIcon.Error );
                 return false;
             }
 
-            MessageBox.Show( Resources.DownloadComplete, Resources.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information );
+            ShowMessage( Resources.DownloadComplete, MessageBoxIcon.Information );
             return true;
         } // Download - END
     } // frmDownloadNewVersion CLASS - END

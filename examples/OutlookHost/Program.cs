@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using CysaRix.MSOutlook.PublicFolderWatcher.Utils;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace OutlookHost
@@ -26,7 +25,7 @@ namespace OutlookHost
             "quit                                                           Outlook closes";
 
         static Outlook.Application s_outlook;
-        static IDTExtensibility2 s_addin;
+        static object s_addin;
         static Control s_ui;
 
         [STAThread]
@@ -48,15 +47,14 @@ namespace OutlookHost
             s_ui.CreateControl();
 
             s_addin = CreateFromProgId(DEF_PROGID);
-            Array custom = new object[0];
-            s_addin.OnConnection(s_outlook, ext_ConnectMode.ext_cm_Startup, s_addin, ref custom);
+            Call("OnConnection", s_outlook, 1 /* ext_cm_Startup */, s_addin, new object[0]);
             Console.WriteLine("[Outlook] Add-in connected. Type help for the commands.");
 
             Thread input = new Thread(ReadCommands);
             input.IsBackground = true;
             input.Start();
 
-            s_addin.OnStartupComplete(ref custom);
+            Call("OnStartupComplete", (object)new object[0]);
             Application.Run();
             return 0;
         }
@@ -65,7 +63,7 @@ namespace OutlookHost
         /// What COM does for Outlook: finds the class registered under the ProgId, in the
         /// assemblies beside this program.
         /// </summary>
-        static IDTExtensibility2 CreateFromProgId(string progId)
+        static object CreateFromProgId(string progId)
         {
             string folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             foreach (string path in Directory.GetFiles(folder, "*.dll"))
@@ -84,11 +82,25 @@ namespace OutlookHost
                     foreach (ProgIdAttribute attribute in type.GetCustomAttributes(typeof(ProgIdAttribute), false))
                     {
                         if (attribute.Value == progId && type.GetCustomAttributes(typeof(ComVisibleAttribute), false).Length > 0)
-                            return (IDTExtensibility2)Activator.CreateInstance(type);
+                            return Activator.CreateInstance(type);
                     }
                 }
             }
             throw new InvalidOperationException("No class is registered as " + progId + ".");
+        }
+
+        /// <summary>
+        /// Calls a method of IDTExtensibility2 late-bound, as COM does; the host does not load
+        /// the add-in's assemblies itself.
+        /// </summary>
+        static void Call(string name, params object[] args)
+        {
+            MethodInfo method = s_addin.GetType().GetMethod(name);
+            ParameterInfo[] parameters = method.GetParameters();
+            for (int i = 0; i < args.Length; ++i)
+                if (parameters[i].ParameterType.IsEnum)
+                    args[i] = Enum.ToObject(parameters[i].ParameterType, args[i]);
+            method.Invoke(s_addin, args);
         }
 
         static void Fill(Outlook.MAPIFolder root, string file)
@@ -199,7 +211,6 @@ namespace OutlookHost
             string verb = space < 0 ? command : command.Substring(0, space);
             string[] parts = Split(space < 0 ? "" : command.Substring(space + 1));
             Outlook.MAPIFolder root = s_outlook.Session.GetDefaultFolder(Outlook.OlDefaultFolders.olPublicFoldersAllPublicFolders);
-            Array custom = new object[0];
             try
             {
                 switch (verb)
@@ -224,8 +235,8 @@ namespace OutlookHost
                         ShowOptions();
                         break;
                     case "quit":
-                        s_addin.OnBeginShutdown(ref custom);
-                        s_addin.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
+                        Call("OnBeginShutdown", (object)new object[0]);
+                        Call("OnDisconnection", 0 /* ext_dm_HostShutdown */, new object[0]);
                         Application.ExitThread();
                         break;
                     default:
