@@ -19,6 +19,7 @@ namespace PublicFolderWatcher.Tests
         public LoaderTests()
         {
             Directory.CreateDirectory(m_dir);
+            frmDownloadNewVersion.UIContext = null;
             File.WriteAllText(m_dir + "new.dll", "new add-in");
             File.WriteAllText(m_dir + "de.ini", "[Localization]");
             using (Microsoft.Win32.RegistryKey key = Config.OpenConfigKey())
