@@ -124,6 +124,10 @@ namespace PublicFolderWatcher.Tests
                 frmUnreadPosts form = Assert.Single(TestHost.OpenForms<frmUnreadPosts>());
                 ListViewItem row = Assert.Single(TestHost.Get<ListView>(form, "listFolders").Items.Cast());
                 Assert.Equal(new[] { "Busy", "2", "1" }, new[] { row.SubItems[0].Text, row.SubItems[1].Text, row.SubItems[2].Text });
+
+                row.Selected = true;
+                typeof(frmUnreadPosts).GetMethod("OpenSelectedFolder", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                Assert.Same(busy, host.Outlook.ActiveExplorer().CurrentFolder);
             }
         }
 

@@ -40,19 +40,9 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
             get { return s_config; }
         }
 
-        public Outlook.Application Application
-        {
-            get { return m_application; }
-        }
-
         public Outlook.NameSpace Namespace
         {
             get { return m_namespace; }
-        }
-
-        internal NotificationsManager Notifications
-        {
-            get { return m_notifications; }
         }
 
         internal PostsWatcher Watcher

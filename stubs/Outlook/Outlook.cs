@@ -33,8 +33,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         readonly List<KeyValuePair<object, string>> m_pages = new List<KeyValuePair<object, string>>();
 
-        public int Count { get { return m_pages.Count; } }
-
         public void Add(object Page, string Title)
         {
             m_pages.Add(new KeyValuePair<object, string>(Page, Title));
@@ -166,18 +164,6 @@ namespace Microsoft.Office.Interop.Outlook
             get { return (m_parent == null ? "\\" : m_parent.FolderPath + "\\") + Name; }
         }
 
-        public int UnReadItemCount
-        {
-            get
-            {
-                int count = 0;
-                foreach (OutlookItem item in m_items.Snapshot())
-                    if (item.UnRead)
-                        ++count;
-                return count;
-            }
-        }
-
         internal object Find(string entryID)
         {
             if (m_entryID == entryID)
@@ -204,8 +190,6 @@ namespace Microsoft.Office.Interop.Outlook
         {
             m_owner = owner;
         }
-
-        public int Count { get { lock (m_list) return m_list.Count; } }
 
         public MAPIFolder Add(string name, object type)
         {
@@ -234,8 +218,6 @@ namespace Microsoft.Office.Interop.Outlook
 
         public event ItemsEvents_ItemAddEventHandler ItemAdd;
         public event ItemsEvents_ItemChangeEventHandler ItemChange;
-
-        public int Count { get { lock (m_list) return m_list.Count; } }
 
         /// <summary>Creates an item of the given type; it joins the folder when it is saved.</summary>
         public object Add(object type)
@@ -386,7 +368,7 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Explorers : IEnumerable
+    public class Explorers
     {
         internal readonly List<Explorer> m_list = new List<Explorer>();
 
@@ -397,11 +379,6 @@ namespace Microsoft.Office.Interop.Outlook
             Explorer explorer = new Explorer() { CurrentFolder = (MAPIFolder)Folder, WindowState = OlWindowState.olNormalWindow };
             m_list.Add(explorer);
             return explorer;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return m_list.GetEnumerator();
         }
     }
 }
