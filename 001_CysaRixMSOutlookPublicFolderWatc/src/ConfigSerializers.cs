@@ -5,78 +5,64 @@ using System.Collections.Generic;
 namespace CysaRix.MSOutlook.PublicFolderWatcher
 {
     /// <summary>
-    /// The collection that XmlSerializer reads and writes for Config.Folders: it lists and fills
-    /// Config.m_hashFolders, keyed by the folder's EntryID.
+    /// A collection that XmlSerializer reads and writes: it lists one of Config's dictionaries
+    /// and fills it, keyed as the dictionary is.
     /// </summary>
-    public class FoldersListSerializer : ICollection
+    public abstract class ConfigListSerializer<T> : ICollection
     {
-        readonly Config m_config;
+        readonly Dictionary<string, T> m_items;
+        readonly Func<T, string> m_key;
 
-        public FoldersListSerializer(Config config)
+        protected ConfigListSerializer(Dictionary<string, T> items, Func<T, string> key)
         {
-            m_config = config;
+            m_items = items;
+            m_key = key;
         }
 
-        public FolderItemConfig this[int index]
+        public T this[int index]
         {
-            get { return new List<FolderItemConfig>(m_config.m_hashFolders.Values)[index]; }
+            get { return new List<T>(m_items.Values)[index]; }
         }
 
-        public void Add(FolderItemConfig folder)
+        public void Add(T item)
         {
-            m_config.m_hashFolders[folder.FolderEntryID] = folder;
+            m_items[m_key(item)] = item;
         }
 
-        public int Count { get { return m_config.m_hashFolders.Count; } }
+        public int Count { get { return m_items.Count; } }
         public bool IsSynchronized { get { return false; } }
-        public object SyncRoot { get { return m_config; } }
+        public object SyncRoot { get { return m_items; } }
 
         public void CopyTo(Array array, int index)
         {
-            ((ICollection)m_config.m_hashFolders.Values).CopyTo(array, index);
+            ((ICollection)m_items.Values).CopyTo(array, index);
         }
 
         public IEnumerator GetEnumerator()
         {
-            return m_config.m_hashFolders.Values.GetEnumerator();
+            return m_items.Values.GetEnumerator();
         }
     }
 
     /// <summary>
-    /// The collection that XmlSerializer reads and writes for Config.Items: it lists and fills
-    /// Config.m_hashItems, keyed by the item's ID.
+    /// Config.Folders: the folder settings in Config.m_hashFolders, by EntryID.
     /// </summary>
-    public class ItemsListSerializer : ICollection
+    public class FoldersListSerializer : ConfigListSerializer<FolderItemConfig>
     {
-        readonly Config m_config;
+        public FoldersListSerializer(Config config)
+            : base(config.m_hashFolders, folder => folder.FolderEntryID)
+        {
+        }
+    }
 
+    /// <summary>
+    /// Config.Items: the read items in Config.m_hashItems, by ID.
+    /// </summary>
+    public class ItemsListSerializer : ConfigListSerializer<ReadItemConfig>
+    {
         public ItemsListSerializer(Config config)
+            : base(config.m_hashItems, item => item.ID)
         {
-            m_config = config;
-        }
-
-        public ReadItemConfig this[int index]
-        {
-            get { return new List<ReadItemConfig>(m_config.m_hashItems.Values)[index]; }
-        }
-
-        public void Add(ReadItemConfig item)
-        {
-            m_config.m_hashItems[item.ID] = item;
-        }
-
-        public int Count { get { return m_config.m_hashItems.Count; } }
-        public bool IsSynchronized { get { return false; } }
-        public object SyncRoot { get { return m_config; } }
-
-        public void CopyTo(Array array, int index)
-        {
-            ((ICollection)m_config.m_hashItems.Values).CopyTo(array, index);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return m_config.m_hashItems.Values.GetEnumerator();
         }
     }
 }
