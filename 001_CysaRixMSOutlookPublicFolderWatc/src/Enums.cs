@@ -6,9 +6,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
     /// </summary>
     public enum SoundNotificationType
     {
-        Default = 0,
-        None,
-        Custom
+        Default = 0
     }
 
     /// <summary>
