@@ -7,6 +7,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
 
 namespace Microsoft.Office.Interop.Outlook
 {
@@ -91,7 +94,7 @@ namespace Microsoft.Office.Interop.Outlook
     public class NameSpace
     {
         readonly Application m_application;
-        readonly string m_storeID = NewID();
+        readonly string m_storeID = NewID("Public Folders");
         readonly Dictionary<OlDefaultFolders, MAPIFolder> m_defaults = new Dictionary<OlDefaultFolders, MAPIFolder>();
         readonly Recipient m_currentUser = new Recipient() { Name = Environment.UserName };
 
@@ -126,9 +129,14 @@ namespace Microsoft.Office.Interop.Outlook
             throw new COMException("The item could not be found.");
         }
 
-        internal static string NewID()
+        /// <summary>
+        /// An EntryID made from where the folder or item stands, so that the same data gives the
+        /// same IDs at every start, as Outlook keeps them.
+        /// </summary>
+        internal static string NewID(string place)
         {
-            return Guid.NewGuid().ToString("N").ToUpperInvariant();
+            using (MD5 md5 = MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(place))).Replace("-", "");
         }
     }
 
@@ -136,7 +144,7 @@ namespace Microsoft.Office.Interop.Outlook
     {
         readonly NameSpace m_session;
         readonly MAPIFolder m_parent;
-        readonly string m_entryID = NameSpace.NewID();
+        readonly string m_entryID;
         readonly Folders m_folders;
         readonly Items m_items;
 
@@ -146,6 +154,7 @@ namespace Microsoft.Office.Interop.Outlook
             m_parent = parent;
             Name = name;
             DefaultItemType = type;
+            m_entryID = NameSpace.NewID(FolderPath);
             m_folders = new Folders(this);
             m_items = new Items(this);
         }
@@ -210,6 +219,7 @@ namespace Microsoft.Office.Interop.Outlook
     {
         readonly MAPIFolder m_owner;
         readonly List<OutlookItem> m_list = new List<OutlookItem>();
+        int m_nCreated;
 
         internal Items(MAPIFolder owner)
         {
@@ -223,12 +233,13 @@ namespace Microsoft.Office.Interop.Outlook
         public object Add(object type)
         {
             OlItemType itemType = type == null ? m_owner.DefaultItemType : (OlItemType)type;
+            string entryID = NameSpace.NewID(m_owner.EntryID + "/" + Interlocked.Increment(ref m_nCreated));
             switch (itemType)
             {
-                case OlItemType.olMailItem: return new MailItem(m_owner);
-                case OlItemType.olTaskItem: return new TaskItem(m_owner);
-                case OlItemType.olAppointmentItem: return new AppointmentItem(m_owner);
-                default: return new PostItem(m_owner);
+                case OlItemType.olMailItem: return new MailItem(m_owner, entryID);
+                case OlItemType.olTaskItem: return new TaskItem(m_owner, entryID);
+                case OlItemType.olAppointmentItem: return new AppointmentItem(m_owner, entryID);
+                default: return new PostItem(m_owner, entryID);
             }
         }
 
@@ -273,10 +284,10 @@ namespace Microsoft.Office.Interop.Outlook
         bool m_bUnRead = true;
         bool m_bSaved;
 
-        internal OutlookItem(MAPIFolder folder)
+        internal OutlookItem(MAPIFolder folder, string entryID)
         {
             m_folder = folder;
-            EntryID = NameSpace.NewID();
+            EntryID = entryID;
             Importance = OlImportance.olImportanceNormal;
         }
 
@@ -323,7 +334,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class PostItem : OutlookItem
     {
-        internal PostItem(MAPIFolder folder) : base(folder) { }
+        internal PostItem(MAPIFolder folder, string entryID) : base(folder, entryID) { }
         public string SenderName { get; set; }
         public string ConversationTopic { get { return Subject; } }
         public bool IsConflict { get { return false; } }
@@ -331,24 +342,24 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class MailItem : OutlookItem
     {
-        internal MailItem(MAPIFolder folder) : base(folder) { }
+        internal MailItem(MAPIFolder folder, string entryID) : base(folder, entryID) { }
         public string SenderName { get; set; }
     }
 
     public class DocumentItem : OutlookItem
     {
-        internal DocumentItem(MAPIFolder folder) : base(folder) { }
+        internal DocumentItem(MAPIFolder folder, string entryID) : base(folder, entryID) { }
         public OlDownloadState DownloadState { get { return OlDownloadState.olFullItem; } }
     }
 
     public class TaskItem : OutlookItem
     {
-        internal TaskItem(MAPIFolder folder) : base(folder) { }
+        internal TaskItem(MAPIFolder folder, string entryID) : base(folder, entryID) { }
     }
 
     public class AppointmentItem : OutlookItem
     {
-        internal AppointmentItem(MAPIFolder folder) : base(folder) { }
+        internal AppointmentItem(MAPIFolder folder, string entryID) : base(folder, entryID) { }
         public string Organizer { get; set; }
     }
 
@@ -365,6 +376,7 @@ namespace Microsoft.Office.Interop.Outlook
         public void Activate()
         {
             WindowState = OlWindowState.olNormalWindow;
+            Display();
         }
     }
 
