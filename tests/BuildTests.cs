@@ -36,6 +36,8 @@ namespace PublicFolderWatcher.Tests
             string id = Guid.NewGuid().ToString("N");
             Config config = new Config();
             config.m_hashItems[id] = new ReadItemConfig(id);
+            Assert.Equal(new ReadItemConfig(id), config.m_hashItems[id]);
+            Assert.False(config.m_hashItems[id] == null);
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Public Folder Watcher", "CysaRix.PublicFolderWatch.config");
             using (FileStream stream = new FileStream(path, FileMode.Create))
                 new System.Xml.Serialization.XmlSerializer(typeof(Config)).Serialize(stream, config);
@@ -85,6 +87,25 @@ namespace PublicFolderWatcher.Tests
             Assert.Equal("Proxy:", LocaleFile.IniReadValue("ProxyForm", "lblProxy", ini));
             Assert.Equal("Proxy:", LocaleFile.IniReadValue("proxyform", "LBLPROXY", ini));
             Assert.Equal("", LocaleFile.IniReadValue("ProxyForm", "missing", ini));
+        }
+
+        [Fact]
+        public void UpdateIniWithoutALanguageWritesTheEnglishFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                LocalizationComponent localization = new LocalizationComponent();
+                localization.IniFilesFolder = folder;
+                localization.SetLocalizationKey(new System.Windows.Forms.Label { Text = "Caption" }, "lblCaption");
+                localization.UpdateIni();
+                Assert.Equal("Caption", LocaleFile.IniReadValue("General", "lblCaption", Path.Combine(folder, "en-US.ini")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         [Fact]

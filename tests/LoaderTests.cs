@@ -99,6 +99,31 @@ namespace PublicFolderWatcher.Tests
         }
 
         [Fact]
+        public void WithoutTheAddInAndWithUpdatesOffConnectingDoesNotHang()
+        {
+            string dll = s_bin + "CysaRix.MSOutlook.PublicFolderWatcher.dll";
+            File.Move(dll, dll + ".away");
+            global::PublicFolderWatcher.Loader.Loader loader;
+            try
+            {
+                loader = new global::PublicFolderWatcher.Loader.Loader();
+            }
+            finally
+            {
+                File.Move(dll + ".away", dll);
+            }
+
+            System.Threading.Thread connect = new System.Threading.Thread(delegate ()
+            {
+                Array custom = new object[0];
+                loader.OnConnection(null, CysaRix.MSOutlook.PublicFolderWatcher.Utils.ext_ConnectMode.ext_cm_Startup, loader, ref custom);
+            });
+            connect.IsBackground = true;
+            connect.Start();
+            Assert.True(connect.Join(10000));
+        }
+
+        [Fact]
         public void OlderOrEqualReleaseDownloadsNothing()
         {
             ReleaseList("2.0.0.0", "1.5.0.0");

@@ -197,6 +197,9 @@ namespace PublicFolderWatcher.Tests
                 System.Net.WebProxy proxy = host.Config.Proxy.CreateProxy();
                 Assert.Equal(new Uri("http://proxy.example:8080/"), proxy.Address);
                 Assert.Equal("ann", ((System.Net.NetworkCredential)proxy.Credentials).UserName);
+
+                using (frmProxySettings form = new frmProxySettings())
+                    Assert.Equal("", TestHost.Get<ErrorProvider>(form, "errorPwd").GetError(TestHost.Get<MaskedTextBox>(form, "txtRePassword")));
             }
         }
     }

@@ -36,19 +36,22 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
 
         public override bool Equals(Object obj)
         {
-            return m_sID.Equals(obj);
+            ReadItemConfig other = obj as ReadItemConfig;
+            return !ReferenceEquals(other, null) && m_sID == other.m_sID;
         }
 
         public static bool operator ==(ReadItemConfig post1, ReadItemConfig post2)
         {
             // Compares ID strings directly, so two instances with the same ID are equal under this
-            // operator.
+            // operator; null equals only null.
+            if (ReferenceEquals(post1, null) || ReferenceEquals(post2, null))
+                return ReferenceEquals(post1, post2);
             return post1.m_sID == post2.m_sID;
         }
 
         public static bool operator !=(ReadItemConfig post1, ReadItemConfig post2)
         {
-            return post1.m_sID != post2.m_sID;
+            return !(post1 == post2);
         }
         #endregion
     }

@@ -71,6 +71,8 @@ namespace PublicFolderWatcher.Loader
 
             if( !DisableUpdate )
                 ThreadPool.QueueUserWorkItem( CheckForUpdateAsyncCore );
+            else
+                m_eventDownloaded.Set();
         } // Construction - END
 
         Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
@@ -147,11 +149,11 @@ namespace PublicFolderWatcher.Loader
 
         void CheckForUpdateAsyncCore( object state )
         {
-            if( !CheckPermissions() )
-                return;
-
             try
             {
+                if( !CheckPermissions() )
+                    return;
+
                 string strURI = PublicFolderWatcher.Loader.Properties.Settings.Default.AutoUpdateURL;
                 if( !String.IsNullOrEmpty( strURI ) )
                 {
@@ -234,14 +236,19 @@ namespace PublicFolderWatcher.Loader
 
             AppDomain appDomainRegister = AppDomain.CreateDomain( "Update Registration Domain", null, appDomainSetup );
 
-            Trace.WriteLineIf( s_log.TraceInfo, "Installing assemblies..." );
-            string pathToInstallerAssembly = Assembly.GetExecutingAssembly().CodeBase;
-            System.Runtime.Remoting.ObjectHandle oh = appDomainRegister.CreateInstanceFrom( pathToInstallerAssembly, "PublicFolderWatcher.Loader.AssemblyInstaller" );
-            AssemblyInstaller assemblyInstaller = (AssemblyInstaller)oh.Unwrap();
+            try
+            {
+                Trace.WriteLineIf( s_log.TraceInfo, "Installing assemblies..." );
+                string pathToInstallerAssembly = Assembly.GetExecutingAssembly().CodeBase;
+                System.Runtime.Remoting.ObjectHandle oh = appDomainRegister.CreateInstanceFrom( pathToInstallerAssembly, "PublicFolderWatcher.Loader.AssemblyInstaller" );
+                AssemblyInstaller assemblyInstaller = (AssemblyInstaller)oh.Unwrap();
 
-            assemblyInstaller.RegisterAssembly( m_strNameAssembly );
-
-            AppDomain.Unload( appDomainRegister );
+                assemblyInstaller.RegisterAssembly( m_strNameAssembly );
+            }
+            finally
+            {
+                AppDomain.Unload( appDomainRegister );
+            } // try/finally
             Trace.WriteLineIf( s_log.TraceInfo, "Registration AppDomain unloaded." );
         } // RegisterWatcher - END
 

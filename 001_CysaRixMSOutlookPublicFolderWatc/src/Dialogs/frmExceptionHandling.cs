@@ -319,6 +319,8 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 					{
 						frmExceptionHandling exHandlingDlg = new frmExceptionHandling("Cysarix Public Folder Watcher", exception);
 						DialogResult choice = exHandlingDlg.ShowDialog();
+						// A dialog shown modally is not disposed when it closes.
+						exHandlingDlg.Dispose();
 						switch (choice)
 						{
 							case DialogResult.Ignore:

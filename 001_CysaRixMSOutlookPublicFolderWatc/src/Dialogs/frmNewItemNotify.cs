@@ -214,11 +214,12 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			double seconds = fromStart.TotalSeconds;
 
 			int d = m_newLocationY - m_oldLocationY;
-			// The factor is never below 1, so the first tick already places the form at the
-			// target. For example, moving from Y=500 to Y=400 gives d=-100 and diff=-100, so the
-			// form lands at 400. The next tick then sees p.Y equal to the target and stops the
-			// timer.
-			int diff = (int)(d * Math.Max(1.0, seconds / 3.0));
+			// The factor grows from 0 to 1 over three seconds and is never above 1, so the form
+			// moves step by step and lands exactly on the target. For example, moving from Y=500
+			// to Y=400 gives d=-100; after 1.5 seconds diff=-50, and from 3 seconds on diff=-100,
+			// so the form lands at 400. The next tick then sees p.Y equal to the target and stops
+			// the timer.
+			int diff = (int)(d * Math.Min(1.0, seconds / 3.0));
 			Location = new Point(Location.X, m_oldLocationY + diff);
 		}
 
@@ -275,16 +276,18 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 
 		private void btnSpamMessage_Click(object sender, EventArgs e)
 		{
+			Outlook.MAPIFolder junk = null;
 			try
 			{
-				Outlook.MAPIFolder junk = (Outlook.MAPIFolder)m_connect.Namespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderJunk);
+				junk = (Outlook.MAPIFolder)m_connect.Namespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderJunk);
 				m_item.MoveTo(junk);
-				// Releases the junk folder reference right after the move (a COM object in Outlook).
-				if (System.Runtime.InteropServices.Marshal.IsComObject(junk))
-					System.Runtime.InteropServices.Marshal.FinalReleaseComObject(junk);
 			}
 			finally
 			{
+				// Releases the junk folder reference, whether or not the move worked (a COM object
+				// in Outlook).
+				if (junk != null && System.Runtime.InteropServices.Marshal.IsComObject(junk))
+					System.Runtime.InteropServices.Marshal.FinalReleaseComObject(junk);
 				// The form closes even when the move fails. The exception is not caught here.
 				CloseGracefully();
 			}

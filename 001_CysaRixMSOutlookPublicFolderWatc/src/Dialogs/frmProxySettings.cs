@@ -50,8 +50,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 		}
 
 		/// <summary>
-		/// Only the password box is filled. Its TextChanged handler runs while the retype box is
-		/// still empty.
+		/// Both password boxes get the stored password, so they match and no mismatch icon shows.
 		/// </summary>
 		void LoadSettings()
 		{
@@ -60,6 +59,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			txtPort.Text = settings.Port.ToString();
 			txtLogin.Text = settings.LoginPlain;
 			txtPassword.Text = settings.PasswordPlain;
+			txtRePassword.Text = settings.PasswordPlain;
 			chkLogin.Checked = settings.DoLogin;
 		}
 

@@ -28,7 +28,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs {
                 // With AddExtension, a name typed without an extension gets ".log" appended.
                 dlg.DefaultExt = "log";
                 dlg.AddExtension = true;
-                dlg.Filter = "*.log|*.*";
+                dlg.Filter = "*.log|*.log";
                 if( !String.IsNullOrEmpty( edtLogPath.Text ) ) {
                     // The dialog opens in the folder of the current path only when a path has been
                     // entered.

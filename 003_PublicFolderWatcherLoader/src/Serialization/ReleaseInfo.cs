@@ -201,7 +201,11 @@ namespace PublicFolderWatcher.Loader.Serialization
                     info = (PFWVersionInfo)deserialization.Deserialize( source );
                     info.Releases.Sort();
                 }
-                catch {}
+                catch
+                {
+                    // A release list that can't be read or sorted counts as none.
+                    info = null;
+                }
 
                 return info;
             } // using

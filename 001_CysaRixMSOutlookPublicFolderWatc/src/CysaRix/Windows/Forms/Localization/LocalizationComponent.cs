@@ -402,7 +402,9 @@ namespace CysaRix.Windows.Forms.Localization
 
       protected internal void UpdateIni()
       {
-         UpdateIni(IniFile);
+         // Without a chosen IniFile the captions go to the default en-US.ini, the file that
+         // reading falls back to.
+         UpdateIni(string.IsNullOrEmpty(IniFile) ? IniFileDefault : IniFile);
       }
 
       /// <summary>
