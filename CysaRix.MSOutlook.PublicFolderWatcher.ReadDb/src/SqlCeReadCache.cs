@@ -21,21 +21,21 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.ReadDb
         public const string DEF_CHECK_CONTAINS = "SELECT COUNT(*) FROM [read_items] WHERE [id]='{0}'";
         private const string PARAM_INSERT_ITEM = "INSERT INTO [read_items] ( [id] ) VALUES (@id)";
         private const string PARAM_CHECK_CONTAINS = "SELECT COUNT(*) FROM [read_items] WHERE [id]=@id";
-        private string s_pfwDbPath;
-        private static Type m_sqlType = typeof(SqlCeEngine);
+        private string m_pfwDbPath;
+        private static Type s_sqlType = typeof(SqlCeEngine);
 
         public SqlCeReadCache(string sDataFolder)
         {
             // The file name is fixed, so every instance given the same data folder shares one
             // database.
-            s_pfwDbPath = Path.Combine(sDataFolder, "pfw_v2_0.sdf");
+            m_pfwDbPath = Path.Combine(sDataFolder, "pfw_v2_0.sdf");
         }
 
         private string SqlCeDbPath
         {
             get
             {
-                return s_pfwDbPath;
+                return m_pfwDbPath;
             }
         }
 

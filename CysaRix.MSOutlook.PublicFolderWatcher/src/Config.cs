@@ -845,8 +845,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
             try
             {
                 bool loaded = false;
-                string cfg_path = ConfigPath;
-                if (File.Exists(cfg_path))
+                if (File.Exists(ConfigPath))
                 {
                     using (FileStream configFileStream = new FileStream(ConfigPath, FileMode.Open, FileAccess.Read))
                     {
@@ -997,14 +996,14 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
             Microsoft.Win32.RegistryKey rootKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(DEF_REGISTRY_SOFTWARE_KEY);
             string company = string.Empty;
             object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
-            AssemblyCompanyAttribute companyAttribte;
+            AssemblyCompanyAttribute companyAttribute;
             if (attributes != null)
             {
                 // GetCustomAttributes returns an array, not null, so when the attribute is absent
                 // this indexing throws rather than falling back to an empty name.
-                companyAttribte = attributes[0] as AssemblyCompanyAttribute;
-                if (companyAttribte != null)
-                    company = companyAttribte.Company;
+                companyAttribute = attributes[0] as AssemblyCompanyAttribute;
+                if (companyAttribute != null)
+                    company = companyAttribute.Company;
             }
 
             string product = string.Empty;
@@ -1048,10 +1047,10 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
             string pathDb = Path.Combine(app_folder, "CysaRix.MSOutlook.PublicFolderWatcher.ReadDb.dll");
             try
             {
-                Assembly llcoreAssembly = Assembly.LoadFrom(pathDb);
-                if (llcoreAssembly != null)
+                Assembly readDbAssembly = Assembly.LoadFrom(pathDb);
+                if (readDbAssembly != null)
                 {
-                    Type type = llcoreAssembly.GetType("CysaRix.MSOutlook.PublicFolderWatcher.ReadDb.SqlCeReadCache");
+                    Type type = readDbAssembly.GetType("CysaRix.MSOutlook.PublicFolderWatcher.ReadDb.SqlCeReadCache");
                     if (type != null)
                     {
 

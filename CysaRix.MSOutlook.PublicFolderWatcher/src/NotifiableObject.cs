@@ -115,7 +115,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher
         public NotifiableObject(object mapiobject, Outlook.NameSpace namespacemapi, Config config)
         {
             if (namespacemapi == null) throw new ArgumentNullException("namespacemapi");
-            if (config == null) throw new ArgumentNullException("connect");
+            if (config == null) throw new ArgumentNullException("config");
 
             // Folder monitoring state comes from the static Connect.Config, not from the config
             // passed here.

@@ -57,7 +57,7 @@ namespace PublicFolderWatcher.Loader
 
             m_strNameAssembly = Path.Combine( m_strDirectory, DEF_WATCHER_DLL_NAME );
 
-            string strTempTargetsDescriptor = Path.Combine( m_strDirectory, "downloaded_info.tmp" );
+            string strTempTargetsDescriptor = Path.Combine( m_strDirectory, DownloadedFilesInfo.DEF_DOWNLOADED_FILE_NAME );
 
             bool bExeFound  = File.Exists( m_strNameAssembly );
             bool bTempFound = File.Exists( strTempTargetsDescriptor );
@@ -132,7 +132,7 @@ namespace PublicFolderWatcher.Loader
                 } // if
 
                 Trace.WriteLineIf( s_log.TraceInfo, "Deleting downloads temporary dir..." );
-                File.Delete( m_strDirectory + "downloaded_info.tmp" );
+                File.Delete( m_strDirectory + DownloadedFilesInfo.DEF_DOWNLOADED_FILE_NAME );
 
                 RegisterWatcher();
             }

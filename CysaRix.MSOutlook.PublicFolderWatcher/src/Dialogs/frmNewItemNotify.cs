@@ -219,7 +219,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			// to Y=400 gives d=-100; after 1.5 seconds diff=-50, and from 3 seconds on diff=-100,
 			// so the form lands at 400. The next tick then sees p.Y equal to the target and stops
 			// the timer.
-			int diff = (int)(d * Math.Min(1.0, seconds / 3.0));
+			int diff = (int)(d * Math.Min(1.0, seconds / DEF_TIME_MOVE));
 			Location = new Point(Location.X, m_oldLocationY + diff);
 		}
 
@@ -279,7 +279,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			Outlook.MAPIFolder junk = null;
 			try
 			{
-				junk = (Outlook.MAPIFolder)m_connect.Namespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderJunk);
+				junk = m_connect.Namespace.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderJunk);
 				m_item.MoveTo(junk);
 			}
 			finally

@@ -31,7 +31,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Dialogs
 			}
 		}
 
-		#region oputputs
+		#region outputs
 		private EventHandler _OptionChanged;
 
 		public event EventHandler OptionChanged

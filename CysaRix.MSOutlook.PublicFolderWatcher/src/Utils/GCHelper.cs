@@ -55,7 +55,7 @@ namespace CysaRix.MSOutlook.PublicFolderWatcher.Utils
                 if (CysaRix.MSOutlook.PublicFolderWatcher.Connect.Config.MemoryLogging)
                 {
                     if (diff.TotalSeconds > 0.001f || freedBytes > 0)
-                        Logger.Log("Garbage Collected. Time spent: {0} sec, Memore freed: {1} KBytes", diff.TotalSeconds, (float)freedBytes / (float)1024);
+                        Logger.Log("Garbage Collected. Time spent: {0} sec, Memore freed: {1} KBytes", diff.TotalSeconds, (float)freedBytes / 1024);
                 }
 
                 m_timeLastInvoke = DateTime.Now;

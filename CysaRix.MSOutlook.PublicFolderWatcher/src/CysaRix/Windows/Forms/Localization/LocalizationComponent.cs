@@ -90,9 +90,9 @@ namespace CysaRix.Windows.Forms.Localization
          // never serialized.
          get
          {
-            Control[] parr = new Control[m_keys.Count];
-            m_keys.Keys.CopyTo(parr, 0);
-            return parr;
+            Control[] controls = new Control[m_keys.Count];
+            m_keys.Keys.CopyTo(controls, 0);
+            return controls;
          }
          set
          {
@@ -311,9 +311,9 @@ namespace CysaRix.Windows.Forms.Localization
          List<string> FileList = new List<string>();
          // Only top-level *.ini files carrying Version=1.0 in [Localization] are returned, as full
          // paths.
-         string[] awaSimilar = Directory.GetFiles(IniFilesFolder, "*.ini", SearchOption.TopDirectoryOnly);
+         string[] iniFiles = Directory.GetFiles(IniFilesFolder, "*.ini", SearchOption.TopDirectoryOnly);
 
-         foreach (string s in awaSimilar)
+         foreach (string s in iniFiles)
          {
             if (LocaleFile.IniReadValue(
                    LocalizationSection,
